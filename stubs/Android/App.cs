@@ -1,7 +1,6 @@
 // Stand-in for the Android API (Android.App): not Android itself, only what CCG3 calls, so that it runs on .NET.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Android.Content;
 using Android.Content.Res;
 using Android.OS;
