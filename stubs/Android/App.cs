@@ -93,12 +93,13 @@ namespace Android.App
 			foreach (var attribute in element.Attributes())
 			{
 				var value = attribute.Value;
+				var name = value.Substring(value.IndexOf('/') + 1);
 				if (attribute.Name.LocalName == "id")
-					view.Id = Resources.Id("Id", value.Substring(value.IndexOf('/') + 1));
+					view.Id = Resources.Id("Id", name);
 				else if (attribute.Name.LocalName == "text" && view is Android.Widget.TextView text)
 					text.Text = value;
 				else if (attribute.Name.LocalName == "background")
-					view.SetBackgroundResource(Resources.Id("Drawable", value.Substring(value.IndexOf('/') + 1)));
+					view.SetBackgroundResource(Resources.Id("Drawable", name));
 			}
 			foreach (var child in element.Elements())
 				((ViewGroup)view).AddView(Inflate(child));
