@@ -41,10 +41,10 @@ namespace CCG3
 			Window.SetFlags(WindowManagerFlags.Fullscreen, WindowManagerFlags.Fullscreen); //SETTING TO FULL SCREEN
 			Window.SetFlags (WindowManagerFlags.KeepScreenOn, WindowManagerFlags.KeepScreenOn);
 			SetContentView (Resource.Layout.Main);
-			var rotation = this.WindowManager.DefaultDisplay.Rotation;
+			var orientation = this.Resources.Configuration.Orientation;
 			// Everything below, including the Players array and the view fields, is set up only
-			// when the display reports a 90 or 270 degree rotation.
-			if (rotation == SurfaceOrientation.Rotation90 || rotation == SurfaceOrientation.Rotation270) {
+			// when the screen is in landscape, whatever rotation the display reports for it.
+			if (orientation == Android.Content.Res.Orientation.Landscape) {
 				//INIT
 				Button bt_sub = FindViewById<Button> (Resource.Id.bt_score_sub);
 				Button bt_add = FindViewById<Button> (Resource.Id.bt_score_add);

@@ -103,7 +103,7 @@ namespace CCG3
 			}
 			// The starting token must be 0 to 99.
 			if (starting_token < 0 || starting_token > 99) {
-				starting_token = 15;
+				starting_token = 0;
 				RefreshUI();
 				alert("Invalid value at \'Starting Token\'");
 				return;

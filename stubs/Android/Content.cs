@@ -12,6 +12,8 @@ namespace Android.Content
 
 	public class Context
 	{
+		public Android.Content.Res.Resources Resources { get; } = new Android.Content.Res.Resources();
+
 		public virtual void StartActivity(Type type) => Activity.Launch(type);
 
 		public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) =>
@@ -76,8 +78,18 @@ namespace Android.Content.Res
 		public static ColorStateList ValueOf(Color color) => new ColorStateList { DefaultColor = color.ToArgb() };
 	}
 
+	public enum Orientation { Undefined = 0, Portrait = 1, Landscape = 2 }
+
+	// The screen is in landscape, as the activity's ScreenOrientation asks.
+	public class Configuration
+	{
+		public Orientation Orientation => Orientation.Landscape;
+	}
+
 	public class Resources
 	{
+		public Configuration Configuration { get; } = new Configuration();
+
 		public class NotFoundException : Exception
 		{
 			public NotFoundException(string message) : base(message) { }

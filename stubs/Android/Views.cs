@@ -89,9 +89,13 @@ namespace Android.Views
 		public Display DefaultDisplay { get; } = new Display();
 	}
 
-	// A phone held in landscape, as the activity's ScreenOrientation asks.
+	// A device held in landscape, as the activity's ScreenOrientation asks: a phone reports Rotation90 there,
+	// a tablet whose natural orientation is landscape Rotation0.
 	public class Display
 	{
-		public SurfaceOrientation Rotation => SurfaceOrientation.Rotation90;
+		// Stand-in only: the rotation that the display reports in landscape.
+		public static SurfaceOrientation LandscapeRotation = SurfaceOrientation.Rotation90;
+
+		public SurfaceOrientation Rotation => LandscapeRotation;
 	}
 }
