@@ -41,10 +41,9 @@ namespace CCG3
 			Window.SetFlags(WindowManagerFlags.Fullscreen, WindowManagerFlags.Fullscreen); //SETTING TO FULL SCREEN
 			Window.SetFlags (WindowManagerFlags.KeepScreenOn, WindowManagerFlags.KeepScreenOn);
 			SetContentView (Resource.Layout.Main);
-			var orientation = this.Resources.Configuration.Orientation;
 			// Everything below, including the Players array and the view fields, is set up only
 			// when the screen is in landscape, whatever rotation the display reports for it.
-			if (orientation == Android.Content.Res.Orientation.Landscape) {
+			if (this.Resources.Configuration.Orientation == Android.Content.Res.Orientation.Landscape) {
 				//INIT
 				Button bt_sub = FindViewById<Button> (Resource.Id.bt_score_sub);
 				Button bt_add = FindViewById<Button> (Resource.Id.bt_score_add);
@@ -329,8 +328,7 @@ namespace CCG3
 
         public void alert(string msg)
         {
-            Toast t = Toast.MakeText(this, msg, ToastLength.Short);
-            t.Show();
+            Toast.MakeText(this, msg, ToastLength.Short).Show();
             return;
         }
 

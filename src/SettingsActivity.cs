@@ -145,8 +145,7 @@ namespace CCG3
 		//create toasts
 		void alert (string msg)
 		{
-			Toast t = Toast.MakeText (this, msg, ToastLength.Short);
-			t.Show ();
+			Toast.MakeText (this, msg, ToastLength.Short).Show ();
 			return;
 		}
 	}
