@@ -220,23 +220,23 @@ namespace CCG3
             // twoplayers is off). For scores 4 and 7 the higher is 7, giving 4. Ranges: 0-1 gives
             // 2, 2-5 gives 3, 6-10 gives 4, 11 and up gives 5.
             token_add = 2;
-            int combine = Players[player].score;
+            int highest = Players[player].score;
             if (twoplayers == true)
             {
-                if (Players[player2].score > combine)
+                if (Players[player2].score > highest)
                 {
-                    combine = Players[player2].score;
+                    highest = Players[player2].score;
                 }
             }
-            if (combine > 1)
+            if (highest > 1)
             {
                 token_add = 3;
             }
-            if (combine > 5)
+            if (highest > 5)
             {
                 token_add = 4;
             }
-            if (combine > 10)
+            if (highest > 10)
             {
                 token_add = 5;
             }
