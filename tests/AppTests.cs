@@ -20,7 +20,6 @@ public class AppTests : IDisposable
 
 	public void Dispose()
 	{
-		Display.LandscapeRotation = SurfaceOrientation.Rotation90;
 		Directory.Delete(Application.DataFolder, true);
 	}
 
@@ -216,7 +215,6 @@ public class AppTests : IDisposable
 		Tap(Id.bt_switch2);
 		Activity.Stack[^1].MoveTaskToBack(true);
 		Assert.EndsWith("Game saved!" + Environment.NewLine, console.ToString());
-		Display.LandscapeRotation = SurfaceOrientation.Rotation0;
 		Launch();
 		Assert.Contains("Game loaded!", console.ToString());
 		Assert.Equal(new[] { "2", "5", "1" }, new[] { Id.tw_score, Id.tw_token, Id.tw_p2_score }.Select(Text));

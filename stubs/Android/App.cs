@@ -29,7 +29,6 @@ namespace Android.App
 		public static readonly List<Activity> Stack = new List<Activity>();
 
 		public Window Window { get; } = new Window();
-		public IWindowManager WindowManager { get; } = new WindowManager();
 
 		protected virtual void OnCreate(Bundle savedInstanceState) { }
 		protected virtual void OnStart() { }

@@ -8,7 +8,6 @@ namespace Android.Views
 	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 	public enum WindowFeatures { NoTitle = 1 }
 	[Flags] public enum WindowManagerFlags { KeepScreenOn = 128, Fullscreen = 1024 }
-	public enum SurfaceOrientation { Rotation0 = 0, Rotation90 = 1, Rotation180 = 2, Rotation270 = 3 }
 
 	public class View
 	{
@@ -77,25 +76,5 @@ namespace Android.Views
 
 		public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = Attributes.Flags & ~mask | flags & mask;
 		public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;
-	}
-
-	public interface IWindowManager
-	{
-		Display DefaultDisplay { get; }
-	}
-
-	class WindowManager : IWindowManager
-	{
-		public Display DefaultDisplay { get; } = new Display();
-	}
-
-	// A device held in landscape, as the activity's ScreenOrientation asks: a phone reports Rotation90 there,
-	// a tablet whose natural orientation is landscape Rotation0.
-	public class Display
-	{
-		// Stand-in only: the rotation that the display reports in landscape.
-		public static SurfaceOrientation LandscapeRotation = SurfaceOrientation.Rotation90;
-
-		public SurfaceOrientation Rotation => LandscapeRotation;
 	}
 }
