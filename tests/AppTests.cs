@@ -18,10 +18,7 @@ public class AppTests : IDisposable
 		Launch();
 	}
 
-	public void Dispose()
-	{
-		Directory.Delete(Application.DataFolder, true);
-	}
+	public void Dispose() => Directory.Delete(Application.DataFolder, true);
 
 	static void Launch()
 	{
